@@ -7,7 +7,6 @@ using MountainsWeather.Core.Services;
 using MountainsWeather.Droid.Bindings;
 using MountainsWeather.Droid.Services;
 using MvvmCross;
-using MvvmCross.Base;
 using MvvmCross.Binding.Bindings.Target;
 using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.Converters;

@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
 using AndroidX.Core.Content;
-using Google.Android.Material.BottomNavigation;
 using Java.Lang;
 using MountainsWeather.Core;
 using MountainsWeather.Core.ViewModels;

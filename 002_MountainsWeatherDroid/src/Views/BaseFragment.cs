@@ -4,7 +4,6 @@ using Android.Views;
 using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
 using CheeseBind;
-using Google.Android.Material.FloatingActionButton;
 using MountainsWeather.Core;
 using MountainsWeather.Core.ViewModels;
 using MvvmCross.Platforms.Android.Binding.BindingContext;

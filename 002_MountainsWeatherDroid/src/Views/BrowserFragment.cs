@@ -25,7 +25,7 @@ namespace MountainsWeather.Droid.Views
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            ((MainActivity)Activity).SetToolbar(ViewModel.GetTranslation(Core.LanguageKey.BROWSER), true);
+            ((MainActivity)Activity).SetToolbar(ViewModel.GetTranslation(Core.LanguageKey.PrivacyPolicy), true);
             var view = base.OnCreateView(inflater, container, savedInstanceState);
             webView.LoadUrl(ViewModel.Url);
             // A plain WebViewClient keeps followed links inside this WebView instead of opening an

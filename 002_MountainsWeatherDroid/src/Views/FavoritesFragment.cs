@@ -34,7 +34,7 @@ namespace MountainsWeather.Droid.Views
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            (Activity as MainActivity).SetToolbar(ViewModel.GetTranslation(LanguageKey.FAVORITES), true);
+            (Activity as MainActivity).SetToolbar(ViewModel.GetTranslation(LanguageKey.Favorite), true);
             var view = base.OnCreateView(inflater, container, savedInstanceState);
 
             // The selector chooses the item layout per camera, shared with CamerasFragment.

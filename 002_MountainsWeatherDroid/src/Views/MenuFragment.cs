@@ -29,7 +29,7 @@ namespace MountainsWeather.Droid.Views
         {
             // Without this flag the fragment's options menu callbacks are never called.
             HasOptionsMenu = true;
-            (Activity as MainActivity).SetToolbar(ViewModel.GetTranslation(LanguageKey.MENU), false);
+            (Activity as MainActivity).SetToolbar(ViewModel.GetTranslation(LanguageKey.MountainRanges), false);
             var view = base.OnCreateView(inflater, container, savedInstanceState);
             OptimizeRecyclerView(recyclerView);
             return view;

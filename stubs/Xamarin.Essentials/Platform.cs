@@ -1,0 +1,13 @@
+// Stand-in for Xamarin.Essentials' Platform.Init, which the served build of that package lacks.
+using Android.App;
+using Android.OS;
+
+namespace Xamarin.Essentials
+{
+    public static class Platform
+    {
+        public static Activity CurrentActivity { get; private set; }
+
+        public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
+    }
+}
