@@ -130,9 +130,9 @@ namespace Android.App
 
         public string Message { get; private set; }
 
-        public void SetCanceledOnTouchOutside(bool cancel)
-        {
-        }
+        public bool CanceledOnTouchOutside { get; private set; }
+
+        public void SetCanceledOnTouchOutside(bool cancel) => CanceledOnTouchOutside = cancel;
 
         public void SetTitle(string title) => Title = title;
 
