@@ -17,7 +17,6 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        N = 24,
         Q = 29,
         R = 30
     }
