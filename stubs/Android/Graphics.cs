@@ -11,8 +11,6 @@ namespace Android.Graphics
 
         public static Color White => new Color(255, 255, 255);
 
-        public static Color Red => new Color(255, 0, 0);
-
         public override string ToString() => "#" + (Argb & 0xFFFFFF).ToString("X6");
     }
 

@@ -80,8 +80,6 @@ namespace Android.Views
 
         internal override IEnumerable<View> Children => children.ToList();
 
-        public int ChildCount => children.Count;
-
         public void AddView(View child)
         {
             children.Add(child);

@@ -17,10 +17,6 @@ namespace Com.Google.Android.Exoplayer2
 
     public class SimpleExoPlayer : Java.Lang.Object
     {
-        private SimpleExoPlayer(DefaultTrackSelector trackSelector) => TrackSelector = trackSelector;
-
-        public DefaultTrackSelector TrackSelector { get; }
-
         public IMediaSource MediaSource { get; private set; }
 
         public bool PlayWhenReady { get; set; }
@@ -31,19 +27,13 @@ namespace Com.Google.Android.Exoplayer2
 
         public class Builder : Java.Lang.Object
         {
-            private DefaultTrackSelector trackSelector;
-
             public Builder(Context context, DefaultRenderersFactory renderersFactory)
             {
             }
 
-            public Builder SetTrackSelector(DefaultTrackSelector trackSelector)
-            {
-                this.trackSelector = trackSelector;
-                return this;
-            }
+            public Builder SetTrackSelector(DefaultTrackSelector trackSelector) => this;
 
-            public SimpleExoPlayer Build() => new SimpleExoPlayer(trackSelector);
+            public SimpleExoPlayer Build() => new SimpleExoPlayer();
         }
     }
 }

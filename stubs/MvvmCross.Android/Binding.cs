@@ -26,8 +26,7 @@ namespace MvvmCross.Binding
 {
     public enum MvxBindingMode
     {
-        OneWay,
-        TwoWay
+        OneWay
     }
 }
 

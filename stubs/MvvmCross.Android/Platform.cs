@@ -44,13 +44,16 @@ namespace MvvmCross.Platforms.Android.Core
         {
         }
 
-        /// <summary>The Color plugin's NativeColor, and each converter class of the app under its name less "Converter".</summary>
+        /// <summary>The Color plugin's NativeColor, and each converter class of the app under its name less "ValueConverter", else less "Converter".</summary>
         protected virtual void FillValueConverters(IMvxValueConverterRegistry registry)
         {
             registry.AddOrOverwrite("NativeColor", new MvxNativeColorValueConverter());
             foreach (var type in new[] { GetType().Assembly, typeof(TApplication).Assembly }.SelectMany(a => a.GetTypes())
                 .Where(t => !t.IsAbstract && typeof(IMvxValueConverter).IsAssignableFrom(t) && t.Name.EndsWith("Converter")))
-                registry.AddOrOverwrite(type.Name.Substring(0, type.Name.Length - "Converter".Length), (IMvxValueConverter)Activator.CreateInstance(type));
+            {
+                var suffix = type.Name.EndsWith("ValueConverter") ? "ValueConverter" : "Converter";
+                registry.AddOrOverwrite(type.Name.Substring(0, type.Name.Length - suffix.Length), (IMvxValueConverter)Activator.CreateInstance(type));
+            }
         }
 
         protected abstract ILoggerProvider CreateLogProvider();

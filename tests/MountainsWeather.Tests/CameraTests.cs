@@ -35,7 +35,7 @@ namespace MountainsWeather.Tests
             LaunchOnMenu();
             var screen = Do("tap Slovak Tatras", "search strbske", "tap Štrbské Pleso 1");
             Assert.StartsWith("== CameraImageActivity", screen);
-            Assert.Contains("[camera_image] image http://", screen);
+            Assert.Contains("[camera_image] image http://www.zivekamery.sk/webcams/VYHLAD_ZJAZDOVKY-l.jpg", screen);
 
             screen = Do("back", "tap Štrbské pleso (1386 m)");
             Assert.StartsWith("== CameraVideoActivity", screen);

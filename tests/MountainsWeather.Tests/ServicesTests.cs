@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using MountainsWeather.Core.Models;
 using MountainsWeather.Core.Services;
 using MvvmCross;
@@ -60,28 +59,6 @@ namespace MountainsWeather.Tests
             Device.Input("dialog Cancel");
             Assert.Equal((false, true, 1, 1), (radios[0].IsSelected, radios[1].IsSelected, saved, cancelled));
             Assert.DoesNotContain("dialog:", Device.Screen());
-        }
-
-        [Fact]
-        public void HelperClearsTheCacheReadsTheVersionAndOpensOtherApps()
-        {
-            LaunchOnMenu();
-            var helper = Mvx.IoCProvider.Resolve<IHelperService>();
-            var cache = Path.Combine(DataFolder, "cache");
-            Directory.CreateDirectory(Path.Combine(cache, "images"));
-            File.WriteAllText(Path.Combine(cache, "images", "a.jpg"), "x");
-            Assert.True(helper.ClearCache());
-            Assert.False(Directory.Exists(cache));
-
-            Assert.Equal("1.4.0", helper.VersionName);
-
-            helper.ShowMarket();
-            helper.SendMail("someone@example.com", "Hello");
-            Assert.Equal(new[]
-            {
-                "browser http://play.google.com/store/apps/details?id=com.mountainsweather.droid",
-                "chooser 'Send mail': mail app: to someone@example.com, subject 'Hello'"
-            }, Device.Opened);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace MountainsWeather.Tests
 
             screen = Do("tap privacy_policy_button");
             Assert.Contains("[toolbar_title] Privacy policy", screen);
-            Assert.Contains("[web_view] page https://www.app-maker.example/apps/warunki-w-gorach/privacy-policy.html", screen);
+            Assert.Contains("[web_view] page https://www.app-studio.example/apps/warunki-w-gorach/privacy-policy.html", screen);
 
             screen = Do("back", "tap privacy_checkbox", "tap continue_button");
             Assert.Contains("[toolbar_title] Mountain ranges", screen);

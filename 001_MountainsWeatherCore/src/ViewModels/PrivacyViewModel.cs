@@ -27,7 +27,7 @@ namespace MountainsWeather.Core.ViewModels
                 analyticsService.LogEvent("ShowPrivacyPolicyCommand");
                 await ProcessIsBusy(async () =>
                 {
-                    await NavigationService.Navigate<BrowserViewModel, string>("https://www.app-maker.example/apps/warunki-w-gorach/privacy-policy.html");
+                    await NavigationService.Navigate<BrowserViewModel, string>("https://www.app-studio.example/apps/warunki-w-gorach/privacy-policy.html");
                 });
             }));
 
