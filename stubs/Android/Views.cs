@@ -53,9 +53,6 @@ namespace Android.Views
 
         public event EventHandler Click;
 
-        /// <summary>The object the view's bindings read from: a view model, or the item of a list row.</summary>
-        internal object DataContext { get; set; }
-
         public T FindViewById<T>(int id) where T : View => (T)Find(id);
 
         public virtual bool PerformClick()

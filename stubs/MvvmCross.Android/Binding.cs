@@ -100,7 +100,6 @@ namespace MvvmCross.Platforms.Android.Binding
         {
             var resources = Device.Current.Resources;
             var view = Create(element.Name.LocalName);
-            view.DataContext = dataContext;
             foreach (var attribute in element.Attributes())
                 switch (attribute.Name.LocalName)
                 {
