@@ -208,7 +208,7 @@ namespace MountainsWeather.Core
                 id: 25,
                 name: "Ždiar (Strednica)",
                 url: "https://www.onthesnow.cz/webcams/3270/6475/" 
-                + DateTime.Now.Year + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00") + "_1036/la.jpg "
+                + DateTime.Now.Year + "-" + DateTime.Now.Month.ToString("00") + "-" + DateTime.Now.Day.ToString("00") + "_1036/la.jpg"
             ),
 
             new CameraImage(
@@ -318,7 +318,7 @@ namespace MountainsWeather.Core
             new CameraVideo(
                 id: 42,
                 name: "Kubínska hoľa - vrch (1346 m)",
-                url: "https://www.holidayinfo.sk/video/ng/" + DateTime.Now.Year + "-" + DateTime.Now.Month.ToString("00") + "/1039/1629807207-l.mp4",
+                url: "https://www.holidayinfo.sk/video/ng/2021-08/1039/1629807207-l.mp4",
                 VideoType.Video
             ),
 

@@ -51,6 +51,14 @@ namespace AndroidX.Fragment.App
 
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState) => null;
 
+        public virtual void OnResume()
+        {
+        }
+
+        public virtual void OnStop()
+        {
+        }
+
         public virtual void OnDestroyView()
         {
         }
@@ -116,6 +124,7 @@ namespace AndroidX.Fragment.App
             Activity = activity;
             foreach (var fragment in added.ToList())
             {
+                fragment.OnStop();
                 fragment.OnDestroyView();
                 Attach(fragment);
             }
@@ -139,12 +148,14 @@ namespace AndroidX.Fragment.App
             fragment.View = fragment.OnCreateView(new LayoutInflater(), container, null);
             container.RemoveAllViews();
             container.AddView(fragment.View);
+            fragment.OnResume();
             Activity.InvalidateOptionsMenu();
         }
 
         private void Remove(Fragment fragment)
         {
             added.Remove(fragment);
+            fragment.OnStop();
             fragment.OnDestroyView();
             fragment.View = null;
             Activity.FindViewById<ViewGroup>(fragment.ContainerId)?.RemoveAllViews();

@@ -163,6 +163,18 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
             ViewModel?.ViewCreated();
         }
 
+        public override void OnResume()
+        {
+            base.OnResume();
+            ViewModel?.ViewAppeared();
+        }
+
+        public override void OnStop()
+        {
+            base.OnStop();
+            ViewModel?.ViewDisappeared();
+        }
+
         public override void OnDestroy()
         {
             ViewModel?.ViewDestroy();

@@ -16,6 +16,8 @@ namespace MvvmCross.ViewModels
         void Prepare();
         Task Initialize();
         void ViewCreated();
+        void ViewAppeared();
+        void ViewDisappeared();
         void ViewDestroy(bool viewFinishing = true);
     }
 
@@ -35,6 +37,14 @@ namespace MvvmCross.ViewModels
         public virtual Task Initialize() => Task.CompletedTask;
 
         public virtual void ViewCreated()
+        {
+        }
+
+        public virtual void ViewAppeared()
+        {
+        }
+
+        public virtual void ViewDisappeared()
         {
         }
 

@@ -1,4 +1,9 @@
 using System.Linq;
+using AndroidX.Fragment.App;
+using MountainsWeather.Core.ViewModels;
+using MountainsWeather.Droid;
+using MvvmCross.Commands;
+using MvvmCross.Platforms.Android.Views.Fragments;
 using Xunit;
 
 namespace MountainsWeather.Tests
@@ -40,6 +45,9 @@ namespace MountainsWeather.Tests
             screen = Do("back", "tap Štrbské pleso (1386 m)");
             Assert.StartsWith("== CameraVideoActivity", screen);
             Assert.Contains("[player_View] player HLS https://stream.profi-net.sk:443/tmr/STREAM32.stream/playlist.m3u8, playing", screen);
+
+            screen = Do("back", "search Kubínska", "tap Kubínska hoľa - vrch (1346 m)");
+            Assert.Contains("player progressive https://www.holidayinfo.sk/video/ng/2021-08/1039/1629807207-l.mp4, playing", screen);
 
             screen = Do("back", "search Jezersko", "tap Jezersko-Bachledova");
             Assert.StartsWith("== CameraWebsiteActivity", screen);
@@ -87,6 +95,18 @@ namespace MountainsWeather.Tests
             screen = Do("tap favorite_icon");
             Assert.Contains("[recyclerView] list of 0", screen);
             Assert.DoesNotContain("Hnilčík", Do("back", "menu action_favorites"));
+
+            // A double tap opens Favorites twice; only the one shown handles its heart.
+            Do("back");
+            var menu = (MenuViewModel)((MvxFragment)((FragmentActivity)Device.Top).SupportFragmentManager.Fragments[0]).ViewModel;
+            menu.ShowFavoritesCommand.Execute();
+            MvxAsyncCommandBase.WaitForIdle();
+            menu.ShowFavoritesCommand.Execute();
+            MvxAsyncCommandBase.WaitForIdle();
+            screen = Do("tap favorite_icon");
+            Assert.Contains("toast: Removed from favorites", screen);
+            Assert.Contains("[recyclerView] list of 0", screen);
+            Assert.Contains("[no_items_text] No favorites yet", Do("back", "back", "menu action_favorites"));
         }
     }
 }

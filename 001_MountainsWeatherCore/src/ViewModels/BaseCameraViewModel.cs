@@ -26,14 +26,18 @@ namespace MountainsWeather.Core.ViewModels
         {
         }
 
-        public override void ViewCreated()
+        public override void ViewAppeared()
         {
-            base.ViewCreated();
-            // Subscriptions live from view creation to destruction; the tokens are kept so
-            // ViewDestroy can release them.
+            base.ViewAppeared();
+            // Subscriptions live while the view is shown, so a screen left under another one does
+            // not handle its taps; the tokens are kept so ViewDisappeared can release them.
             showCameraMessageToken = messenger.Subscribe<ShowCameraMessage>(async (message) =>
             {
                 var selectedCamera = Cameras.FirstOrDefault(x => x.Id == message.CameraId);
+                if (selectedCamera == null)
+                {
+                    return;
+                }
 
                 analyticsService.LogEvent($"ShowCameraMessage: { selectedCamera.Name }");
 
@@ -61,21 +65,25 @@ namespace MountainsWeather.Core.ViewModels
             setFavoriteMessageToken = messenger.Subscribe<SetFavoriteMessage>((message) =>
             {
                 var selectedCamera = Cameras.FirstOrDefault(x => x.Id == message.CameraId);
+                if (selectedCamera == null)
+                {
+                    return;
+                }
 
                 analyticsService.LogEvent($"SetFavoriteMessage: { selectedCamera.Name }");
 
-                ShowToast(AddToFavorites(selectedCamera) ? LanguageKey.AddedToFavorites : LanguageKey.RemovedFromFavorites);
+                AddToFavorites(selectedCamera);
             });
         }
 
         /// <summary>
-        /// Unsubscribing before the base call stops messages reaching a destroyed screen.
+        /// Unsubscribing before the base call stops messages reaching a hidden screen.
         /// </summary>
-        public override void ViewDestroy(bool viewFinishing = true)
+        public override void ViewDisappeared()
         {
             messenger.Unsubscribe<ShowCameraMessage>(showCameraMessageToken);
             messenger.Unsubscribe<SetFavoriteMessage>(setFavoriteMessageToken);
-            base.ViewDestroy(viewFinishing);
+            base.ViewDisappeared();
         }
 
         /// <summary>

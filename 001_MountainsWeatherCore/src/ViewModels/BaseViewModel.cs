@@ -84,15 +84,20 @@ namespace MountainsWeather.Core.ViewModels
 
             IsBusy = true;
 
-            // If the task throws, IsBusy stays true and later guarded calls on this screen are
-            // skipped.
-            await task();
-
-            IsBusy = false;
+            try
+            {
+                await task();
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         /// <summary>
-        /// Synchronous variant with the same delay-then-check order.
+        /// Synchronous variant with the same delay-then-check order. The guard is held for one more
+        /// delay after the task, since a synchronous task alone would free it before a second
+        /// tap's delay ends.
         /// </summary>
         public async Task ProcessIsBusy(Action task, int delay = 50)
         {
@@ -105,9 +110,15 @@ namespace MountainsWeather.Core.ViewModels
 
             IsBusy = true;
 
-            task();
-
-            IsBusy = false;
+            try
+            {
+                task();
+                await Task.Delay(delay);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         public IMvxAsyncCommand ShowSettingsCommand
