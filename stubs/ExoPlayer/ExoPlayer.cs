@@ -1,5 +1,5 @@
 // Stand-in for ExoPlayer (Xam.Plugins.Android.ExoPlayer): the player keeps its media source and
-// whether it plays; nothing is fetched or decoded.
+// whether it plays, until it is released; nothing is fetched or decoded.
 using Android.Content;
 using Android.Views;
 using Com.Google.Android.Exoplayer2.Source;
@@ -17,13 +17,21 @@ namespace Com.Google.Android.Exoplayer2
 
     public class SimpleExoPlayer : Java.Lang.Object
     {
+        private bool released;
+
         public IMediaSource MediaSource { get; private set; }
 
         public bool PlayWhenReady { get; set; }
 
         public void Prepare(IMediaSource mediaSource, bool resetPosition, bool resetState) => MediaSource = mediaSource;
 
-        public override string ToString() => $"{MediaSource}, " + (PlayWhenReady ? "playing" : "paused");
+        public void Release()
+        {
+            released = true;
+            PlayWhenReady = false;
+        }
+
+        public override string ToString() => released ? "released" : $"{MediaSource}, " + (PlayWhenReady ? "playing" : "paused");
 
         public class Builder : Java.Lang.Object
         {

@@ -1,5 +1,6 @@
 using System.Linq;
 using AndroidX.Fragment.App;
+using Com.Google.Android.Exoplayer2.UI;
 using MountainsWeather.Core.ViewModels;
 using MountainsWeather.Droid;
 using MvvmCross.Commands;
@@ -45,8 +46,11 @@ namespace MountainsWeather.Tests
             screen = Do("back", "tap Štrbské pleso (1386 m)");
             Assert.StartsWith("== CameraVideoActivity", screen);
             Assert.Contains("[player_View] player HLS https://stream.profi-net.sk:443/tmr/STREAM32.stream/playlist.m3u8, playing", screen);
+            var player = Device.Top.FindViewById<PlayerView>(Resource.Id.player_View).Player;
+            Do("back");
+            Assert.Equal("released", player.ToString());
 
-            screen = Do("back", "search Kubínska", "tap Kubínska hoľa - vrch (1346 m)");
+            screen = Do("search Kubínska", "tap Kubínska hoľa - vrch (1346 m)");
             Assert.Contains("player progressive https://www.holidayinfo.sk/video/ng/2021-08/1039/1629807207-l.mp4, playing", screen);
 
             screen = Do("back", "search Jezersko", "tap Jezersko-Bachledova");

@@ -31,6 +31,12 @@ namespace MountainsWeather.Droid.Views
             Play();
         }
 
+        protected override void OnDestroy()
+        {
+            _player.Release();
+            base.OnDestroy();
+        }
+
         void InitPlayer()
         {
             Uri uri = Uri.Parse(ViewModel.Url);
