@@ -98,6 +98,7 @@ namespace MountainsWeather.Tests
             Assert.Contains("[recyclerView] list of 1", Do("search hnilcik"));
             screen = Do("tap favorite_icon");
             Assert.Contains("[recyclerView] list of 0", screen);
+            Assert.Contains("[recyclerView] list of 1", Do("search"));
             Assert.DoesNotContain("Hnilčík", Do("back", "menu action_favorites"));
 
             // A double tap opens Favorites twice; only the one shown handles its heart.

@@ -40,6 +40,9 @@ namespace MountainsWeather.Core.ViewModels
 
         public void Search(string value)
         {
+            // Cameras unfavourited on this screen leave the search too.
+            allFavorites.RemoveAll(x => !SettingsService.FavoriteIds.Contains(x.Id));
+
             if (string.IsNullOrEmpty(value))
             {
                 Cameras = new MvxObservableCollection<Camera>(allFavorites);
