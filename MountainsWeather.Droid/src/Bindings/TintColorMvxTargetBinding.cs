@@ -22,10 +22,9 @@ namespace MountainsWeather.Droid.Bindings
 
         protected override void SetValue(Color value)
         {
-            var imgView = Target as ImageView;
             // Applies the colour as a colour filter over the image's drawable; the default blend
             // mode is used.
-            imgView.SetColorFilter(value);
+            Target.SetColorFilter(value);
         }
     }
 }

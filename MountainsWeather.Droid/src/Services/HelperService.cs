@@ -46,11 +46,11 @@ namespace MountainsWeather.Droid.Services
         {
             try
             {
-                var i = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=" + CrossCurrentActivity.Current.Activity.PackageName));
+                var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=" + CrossCurrentActivity.Current.Activity.PackageName));
                 // NewTask is required because the application context, not an activity, starts
                 // this intent.
-                i.AddFlags(ActivityFlags.NewTask);
-                Application.Context.StartActivity(i);
+                intent.AddFlags(ActivityFlags.NewTask);
+                Application.Context.StartActivity(intent);
             }
             catch (ActivityNotFoundException)
             {
@@ -103,9 +103,9 @@ namespace MountainsWeather.Droid.Services
             try
             {
                 var activity = CrossCurrentActivity.Current.Activity;
-                var i = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
-                i.AddFlags(ActivityFlags.NewTask);
-                activity.StartActivity(i);
+                var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
+                intent.AddFlags(ActivityFlags.NewTask);
+                activity.StartActivity(intent);
             }
             catch (Exception ex)
             {

@@ -60,9 +60,6 @@ namespace MountainsWeather.Droid.Services
                 var context = CrossCurrentActivity.Current.Activity;
                 context.RunOnUiThread(() =>
                 {
-                    EventHandler<Android.Content.DialogClickEventArgs> firstButtonHandler = null;
-                    EventHandler<Android.Content.DialogClickEventArgs> secondButtonHandler = null;
-
                     var popup = new AlertDialog.Builder(context, Resource.Style.AlertDialogTheme)
                                                     .SetCancelable(isCancelable)
                                                     .Create();
@@ -71,7 +68,7 @@ namespace MountainsWeather.Droid.Services
                     popup.SetCanceledOnTouchOutside(isCancelable);
                     popup.SetTitle(title);
                     popup.SetMessage(content);
-                    popup.SetButton((int)DialogButtonType.Positive, firstButtonText, firstButtonHandler ??= (s, a) =>
+                    popup.SetButton((int)DialogButtonType.Positive, firstButtonText, (s, a) =>
                     {
                         firstButtonAction();
                     });
@@ -80,7 +77,7 @@ namespace MountainsWeather.Droid.Services
                     // The second button is added only when both its text and its action are given;
                     // otherwise the dialog has one button.
                     if (!string.IsNullOrEmpty(secondButtonText) && secondButtonAction != null)
-                        popup.SetButton((int)DialogButtonType.Negative, secondButtonText, secondButtonHandler ??= (s, a) =>
+                        popup.SetButton((int)DialogButtonType.Negative, secondButtonText, (s, a) =>
                         {
                             secondButtonAction();
                         });
@@ -163,7 +160,7 @@ namespace MountainsWeather.Droid.Services
 
             var dialog = popup.Create();
             dialog.SetOnShowListener(new OnShowListener(dialog, activity));
-            dialog.Show(); ;
+            dialog.Show();
         }
 
         /// <summary>
@@ -191,7 +188,7 @@ namespace MountainsWeather.Droid.Services
 
             var dialog = popup.Create();
             dialog.SetOnShowListener(new OnShowListener(dialog, activity));
-            dialog.Show(); ;
+            dialog.Show();
         }
 
         /// <summary>

@@ -39,12 +39,12 @@ namespace MountainsWeather.Droid.Views
             AndroidHelper.SetTheme(this);
 
             base.OnCreate(bundle);
-            (ViewModel as BaseViewModel).analyticsService.LogEvent("OnCreate", "Activity", GetType().Name);
+            BaseViewModel.analyticsService.LogEvent("OnCreate", "Activity", GetType().Name);
         }
 
         protected override void OnDestroy()
         {
-            (ViewModel as BaseViewModel).analyticsService.LogEvent("OnDestroy", "Activity", GetType().Name);
+            BaseViewModel.analyticsService.LogEvent("OnDestroy", "Activity", GetType().Name);
             base.OnDestroy();
         }
 
@@ -91,7 +91,7 @@ namespace MountainsWeather.Droid.Views
 
         public override void OnBackPressed()
         {
-            (ViewModel as BaseViewModel).analyticsService.LogEvent("OnBackPressed", "View", GetType().Name);
+            BaseViewModel.analyticsService.LogEvent("OnBackPressed", "View", GetType().Name);
 
             // On the root menu screen Back must be pressed twice to close the app.
             if (CurrentFragment is MenuFragment)
