@@ -34,7 +34,7 @@ namespace MountainsWeather.Core
                 .Replace("Ń", "N").Replace("Ý", "Y").Replace("Ž", "Z").Replace("Á", "A").Replace("É", "E")
                 .Replace("Č", "C").Replace("Ä", "A").Replace("Š", "S").Replace("Ř", "R").Replace("ß", "S")
                 .Replace("Ü", "U").Replace("Ě", "E").Replace("Í", "I").Replace("Ú", "U").Replace("Ø", "O")
-                .Replace("Å", "A").Replace("Ö", "O").Replace("Ë", "E").Replace("Č", "C").Replace("Ľ", "L")
+                .Replace("Å", "A").Replace("Ö", "O").Replace("Ë", "E").Replace("Ľ", "L")
                 .Replace("Ť", "T").Replace("Ů", "U");
         }
     }

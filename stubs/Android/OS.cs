@@ -17,6 +17,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        N = 24,
         Q = 29,
         R = 30
     }

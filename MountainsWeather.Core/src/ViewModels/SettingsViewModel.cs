@@ -84,8 +84,8 @@ namespace MountainsWeather.Core.ViewModels
                             // tap; switching mode later does not reload an open page.
                             await NavigationService.Navigate<BrowserViewModel, string>(
                                 SettingsService.IsNightMode
-                                    ? "https://www.app-maker.example/apps/warunki-w-gorach/privacy-policy-dark.html"
-                                    : "https://www.app-maker.example/apps/warunki-w-gorach/privacy-policy.html");
+                                    ? Constants.PRIVACY_POLICY_URL_DARK
+                                    : Constants.PRIVACY_POLICY_URL);
                         });
                     });
                 }
@@ -131,7 +131,7 @@ namespace MountainsWeather.Core.ViewModels
 
                         await ProcessIsBusy(() =>
                         {
-                            helperService.SendMail("contact@app-maker.example", "Message from Warunki w górach");
+                            helperService.SendMail(Constants.CONTACT_MAIL, "Message from Warunki w górach");
                         });
                     });
                 }

@@ -197,7 +197,7 @@ namespace MountainsWeather.Droid.Services
         /// </summary>
         private ISpanned GetHtmlText(string text)
         {
-            if ((int)Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
                 return Html.FromHtml("<font color='#757575'>" + text + "</font>", FromHtmlOptions.ModeLegacy);
             else
                 return Html.FromHtml("<font color='#757575'>" + text + "</font>");
