@@ -16,10 +16,10 @@ namespace MountainsWeather.Core.Services
         void ShowToast(string message, bool isLongToastLength = false);
 
         /// <summary>
-        /// lengthIndefinite is the display length passed through as an int; the action only applies
+        /// length is the display length, passed through as an int; the action only applies
         /// when actionText is given.
         /// </summary>
-        void ShowSnackBar(object view, string message, int lengthIndefinite, string actionText = "",
+        void ShowSnackBar(object view, string message, int length, string actionText = "",
             Action action = null);
 
         /// <summary>

@@ -115,14 +115,14 @@ namespace MountainsWeather.Droid.Services
         /// The view must be an Android view and the length a Snackbar duration value; the action
         /// button appears only when an action is given.
         /// </summary>
-        public void ShowSnackBar(object view, string message, int lengthIndefinite, string actionText = "", System.Action action = null)
+        public void ShowSnackBar(object view, string message, int length, string actionText = "", System.Action action = null)
         {
             try
             {
                 var context = CrossCurrentActivity.Current.Activity;
                 context.RunOnUiThread(() =>
                 {
-                    Snackbar snack = Snackbar.Make((Android.Views.View)view, message, lengthIndefinite);
+                    Snackbar snack = Snackbar.Make((Android.Views.View)view, message, length);
                     if (action != null)
                     {
                         snack.SetAction(actionText, (Android.Views.View v) =>
